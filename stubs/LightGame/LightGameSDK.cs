@@ -1,6 +1,5 @@
 // Stand-in for the LightGame ad SDK: an ad service, not rebuilt here. It answers at once, and each load
 // builds its ad from the request, so the ad carries what the code asked for.
-using System;
 using UnityEngine;
 
 namespace FenvaDex.Union

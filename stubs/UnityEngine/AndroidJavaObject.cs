@@ -16,7 +16,7 @@ namespace UnityEngine
 
         public void Call(string methodName, params object[] args)
         {
-            Invoke(target.GetType(), target, methodName, args);
+            Call<object>(methodName, args);
         }
 
         public T Call<T>(string methodName, params object[] args)
