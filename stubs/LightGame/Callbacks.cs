@@ -19,7 +19,7 @@ namespace FenvaDex.Union
 
     public interface ILGDislikeInteractionCallback
     {
-        void OnSelected(int var1, string var2);
+        void OnSelected(int id, string reason);
         void OnCancel();
     }
 

@@ -500,16 +500,16 @@ namespace FenvaDex.Union
         }
 
         private sealed class LGDislikeInteractionCallback : ILGDislikeInteractionCallback {
-            public void OnSelected(int var1, string var2) {
-                Debug.Log("OnNativeAdDislike ID:{" + var1 + "} | Reason:{" + var2 + "}");
+            public void OnSelected(int id, string reason) {
+                Debug.Log("OnNativeAdDislike ID:{" + id + "} | Reason:{" + reason + "}");
             }
 
             public void OnCancel() {}
         } 
 
         private sealed class ExpressDislikeInteractionCallback : ILGDislikeInteractionCallback {
-            public void OnSelected(int var1, string var2) {
-                Debug.Log("express AdDislike---ID:{" + var1 + "} | Reason:{" + var2 + "}");
+            public void OnSelected(int id, string reason) {
+                Debug.Log("express AdDislike---ID:{" + id + "} | Reason:{" + reason + "}");
             }
 
             public void OnCancel() {}
