@@ -143,9 +143,7 @@ namespace FenvaDex.Union
             public void OnExpressAdLoad(LGExpressAd ad) {
                 Debug.Log("example express  load onSuccess:");  
                 adFunctionScript.lgExpressAd = ad;
-                AndroidJavaObject handle = ad.handle;
-                int count=handle.Call<int>("size");
-                adFunctionScript.lgExpressAdObj = handle.Call<AndroidJavaObject>("get", 0);
+                adFunctionScript.lgExpressAdObj = ad.handle.Call<AndroidJavaObject>("get", 0);
             }
         }
 
